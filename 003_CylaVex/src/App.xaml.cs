@@ -2,7 +2,6 @@ using CylaVex.Services;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CylaVex.Views;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
 using Microsoft.AppCenter.Crashes;
@@ -244,7 +243,7 @@ namespace CylaVex
         private void HandleTracking(PermissionStatus status)
         {
 
-           if(status != PermissionStatus.Granted)
+           if(status == PermissionStatus.Granted)
            {
                 AppCenter.Start("android=YOUR_ANDROID_APP_SECRET;" +
                        "ios=YOUR_IOS_APP_SECRET",

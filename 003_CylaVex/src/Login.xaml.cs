@@ -1,5 +1,4 @@
 using FFImageLoading.Forms;
-using CylaVex.Resources.Strings;
 using CylaVex.Services;
 using CylaVex.ViewModels;
 using Microsoft.AppCenter.Analytics;

@@ -10,9 +10,26 @@ using Xamarin.Forms.Xaml;
 
 namespace CylaVex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MsgPage : ContentPage
     {
+        private MsgPageViewModel ViewModel;
+        private Label lblName;
+        private Label lblPhone;
+        private SfListView msgList;
+        private SfBusyIndicator busyindicator;
+        private SfTextInputLayout txtMsgLayout;
+        private CustomEditor txtMsg;
+        private SfPopupLayout popupLayout;
+
+        private object LoadOutgoingMessageTemplate() => new ax { root = this, parentValues = new object[] { msgList, this } }.LoadDataTemplate();
+        private object LoadIncomingMessageTemplate() => new IncomingBubbleTemplate { root = this, parentValues = new object[] { msgList, this } }.LoadDataTemplate();
+
+        private sealed partial class ax
+        {
+            internal MsgPage root;
+            internal object[] parentValues;
+        }
+
         /// <summary>
         /// Builds the page in code; resources must be added before the template selector, list and
         /// bindings that use them are created.

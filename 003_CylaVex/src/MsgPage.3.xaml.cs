@@ -6,10 +6,7 @@ namespace CylaVex {
 	using PhoneNumbers;
 	using CylaVex.Models;
 	using Syncfusion.ListView.XForms;
-	using Syncfusion.ListView.XForms.Control.Helpers;
-	using Syncfusion.ListView.XForms.Control;
 	
-	[XamlCompilation (XamlCompilationOptions.Compile)]
 	public partial class MsgPage : ContentPage {
 		/// <summary>
 		/// InitializeComponent must run first; it builds the XAML-declared controls, which stay

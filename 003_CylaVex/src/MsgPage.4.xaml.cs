@@ -128,5 +128,71 @@ namespace CylaVex {
                 return Application.Current.Resources[key];
             }
         }
+
+        /// <summary>
+        /// Builds one incoming message bubble: the outgoing bubble's form, kept on the left side in
+        /// the "IncomingBubble" colour, with the message date under it.
+        /// </summary>
+        private sealed class IncomingBubbleTemplate {
+            internal MsgPage root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() {
+                var bubble = new Frame {
+                    CornerRadius = 7f,
+                    Margin = new Thickness(7d, 5d, 50d, 5d),
+                    HorizontalOptions = LayoutOptions.Start,
+                    HasShadow = false,
+                    Padding = new Thickness(0d)
+                };
+                bubble.SetDynamicResource(VisualElement.BackgroundColorProperty, "IncomingBubble");
+
+                var content = new StackLayout {
+                    Orientation = StackOrientation.Vertical,
+                    Margin = new Thickness(8d, 8d, 8d, 3d)
+                };
+
+                var bodyLabel = new LinksLabel {
+                    HorizontalTextAlignment = TextAlignment.Start,
+                    HorizontalOptions = LayoutOptions.Start
+                };
+                bodyLabel.SetBinding(LinksLabel.LinksTextProperty, new Binding("Body"));
+                bodyLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasBody"));
+                content.Children.Add(bodyLabel);
+
+                var attachImage = new CachedImage {
+                    HorizontalOptions = LayoutOptions.Start,
+                    VerticalOptions = LayoutOptions.Start,
+                    HeightRequest = 150d,
+                    WidthRequest = 150d,
+                    Aspect = Aspect.AspectFill,
+                    IsOpaque = true,
+                    CacheKeyFactory = (ICacheKeyFactory)root.Resources["customImageCache"],
+                    FadeAnimationEnabled = false,
+                    FadeAnimationForCachedImages = false
+                };
+                attachImage.SetBinding(CachedImage.SourceProperty, new Binding("AttachThumbURL", BindingMode.OneTime, (IValueConverter)root.Resources["imgSourceConverter"]));
+                attachImage.SetBinding(VisualElement.IsVisibleProperty, new Binding("HasAttach"));
+                var imageTap = new TapGestureRecognizer();
+                imageTap.Tapped += root.Image_Tapped;
+                imageTap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("AttachURL"));
+                attachImage.GestureRecognizers.Add(imageTap);
+                attachImage.Transformations.Add(new RoundedTransformation { Radius = 20d });
+                content.Children.Add(attachImage);
+
+                var dateLabel = new Label {
+                    TextColor = Color.FromRgb(152, 157, 164),
+                    FontSize = 11d,
+                    Margin = new Thickness(0d, 7d, 0d, 0d),
+                    HorizontalOptions = LayoutOptions.Start,
+                    LineBreakMode = LineBreakMode.NoWrap
+                };
+                dateLabel.SetBinding(Label.TextProperty, new Binding("MsgDate"));
+                content.Children.Add(dateLabel);
+
+                bubble.Content = content;
+                return bubble;
+            }
+        }
     }
 }

@@ -1,16 +1,13 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Syncfusion.XForms.ProgressBar;
-using CylaVex.Views;
 using CylaVex.Models;
-using CylaVex.Controllers;
-using CylaVex.CustomCells;
 using CylaVex.Services;
 using Syncfusion.SfBusyIndicator.XForms;
+using Syncfusion.ListView.XForms;
 
 namespace CylaVex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MsgPage : ContentPage
     {
         /// <summary>
@@ -63,6 +60,55 @@ namespace CylaVex
 
                 return grid;
             });
+        }
+
+        /// <summary>
+        /// Builds the predefined-messages popup's content: the PDCollection list of
+        /// CreateMsgTitleTemplate rows, with a busy spinner over it while IsPDBusy.
+        /// </summary>
+        private object LoadPredefinedMessagesTemplate()
+        {
+            var grid = new Grid
+            {
+                ColumnSpacing = 0,
+                RowSpacing = 0
+            };
+            grid.SetDynamicResource(VisualElement.BackgroundColorProperty, "SecondaryBackgroundColor");
+            grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+
+            var pdList = new SfListView
+            {
+                SelectionMode = Syncfusion.ListView.XForms.SelectionMode.Multiple,
+                AutoFitMode = AutoFitMode.Height,
+                HorizontalOptions = LayoutOptions.Fill,
+                VerticalOptions = LayoutOptions.Fill,
+                ItemTemplate = CreateMsgTitleTemplate()
+            };
+            pdList.SetBinding(SfListView.ItemsSourceProperty, "PDCollection");
+            pdList.ItemTapped += PDList_ItemTapped;
+            grid.Children.Add(pdList);
+
+            var pdBusy = new SfBusyIndicator
+            {
+                AnimationType = AnimationTypes.Cupertino,
+                Duration = 3f,
+                ViewBoxHeight = 50,
+                ViewBoxWidth = 50,
+                HorizontalOptions = LayoutOptions.Center,
+                VerticalOptions = LayoutOptions.Center
+            };
+            pdBusy.SetBinding(SfBusyIndicator.IsBusyProperty, "IsPDBusy");
+            pdBusy.SetBinding(VisualElement.IsVisibleProperty, "IsPDBusy");
+            pdBusy.SetDynamicResource(SfBusyIndicator.TextColorProperty, "ButtonColor");
+            grid.Children.Add(pdBusy);
+
+            var nameScope = new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(grid, nameScope);
+            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("pdList", pdList);
+            ((Xamarin.Forms.Internals.INameScope)nameScope).RegisterName("busyindicator", pdBusy);
+
+            return grid;
         }
     }
 }

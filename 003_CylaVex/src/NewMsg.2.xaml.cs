@@ -7,7 +7,6 @@ using CylaVex.ViewModels;
 using Xamarin.Essentials;
 using Syncfusion.ListView.XForms;
 using CylaVex.Models;
-using CylaVex.Controls;
 using System.IO;
 using Syncfusion.DataSource;
 using Syncfusion.XForms.TextInputLayout;
@@ -18,7 +17,6 @@ using Device = Xamarin.Forms.Device;
 
 namespace CylaVex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewMsg : ContentPage
     {
         /// <summary>
@@ -33,11 +31,6 @@ namespace CylaVex
         private Converters.CustomEditor txtMsg;
         private SfPopupLayout popupLayout;
         private SfBusyIndicator busyindicator;
-
-        public NewMsg ()
-		{
-			InitializeComponent ();
-		}
 
         /// <summary>
         /// Builds the whole page in code and replaces the generated loader; the view model is
@@ -127,7 +120,7 @@ namespace CylaVex
             recipientList = new SfListView
             {
                 Margin = new Thickness(0, 8, 0, 0),
-                SelectionMode = Syncfusion.ListView.XForms.SelectionMode.None,
+                SelectionMode = Syncfusion.ListView.XForms.SelectionMode.Single,
                 AutoFitMode = AutoFitMode.Height,
                 HorizontalOptions = LayoutOptions.Fill,
                 VerticalOptions = LayoutOptions.Fill
@@ -379,80 +372,6 @@ namespace CylaVex
         void Entry_Focused(object sender, Xamarin.Forms.FocusEventArgs e)
         {
             MessagingCenter.Send(new Message(), $"slideMe", 200);
-        }
-        void ContactSearch_TextChanged(Object sender, TextChangedEventArgs e)
-        {
-            string searchText = ContactSearch.Text;
-
-            if (ContactSearch.Text != null)
-            {
-                // The filter is reassigned on every keystroke, and RefreshFilter then re-runs
-                // PerformFiltering over each item in Source.
-                recipientList.DataSource.Filter = PerformFiltering;
-                recipientList.DataSource.RefreshFilter();
-            }
-        }
-        /// <summary>
-        /// A contact matches when the search text occurs, ignoring case, in the first name, the
-        /// last name or the first address only. An empty search text matches every non-blank field,
-        /// so all contacts with any such field stay visible.
-        /// </summary>
-        private bool PerformFiltering(object item)
-        {
-            // Every item is assumed to be a User; any other item type makes message null.
-            var message = item as Models.User;
-            var isRecipientFound = false;
-            string searchText = ContactSearch == null ? "" : ContactSearch.Text;
-            if (!string.IsNullOrWhiteSpace(message.FirstName) && message.FirstName.ToLower().Contains(searchText.ToLower()))
-            {
-                isRecipientFound = true;
-            }
-            if (!string.IsNullOrWhiteSpace(message.LastName) && message.LastName.ToLower().Contains(searchText.ToLower()))
-            {
-                isRecipientFound = true;
-            }
-            if (message.Addresses != null)
-            {
-                var address = message.Addresses.FirstOrDefault();
-                if (!string.IsNullOrWhiteSpace(address) && address.ToLower().Contains(searchText.ToLower()))
-                {
-                    isRecipientFound = true;
-                }
-            }
-            return isRecipientFound;
-        }
-        private async void Attaching_Tapped(object sender, EventArgs e)
-        {
-            CustomEditor.Unfocus();
-            Editor.Unfocus();
-            ContactSearch.Unfocus();
-
-            MessagingCenter.Send(new Message(), "EnterFullScreen");
-        }
-
-        private void CmdAttach_Pressed(object sender, EventArgs e)
-        {
-            CustomEditor.Unfocus();
-            Editor.Unfocus();
-            ContactSearch.Unfocus();
-            MessagingCenter.Send(new Message(), "FseAttach");
-        }
-
-        private void cmdSend_Pressed(object sender, EventArgs e)
-        {
-            ContactSearch.Unfocus();
-            // A message that is only whitespace is rejected in the same way as a null one.
-            if (CustomEditor.Text == null || (CustomEditor.Text != null && CustomEditor.Text.Trim() == ""))
-            {
-                DisplayAlert("Missing message", "Please type a message.", "OK", "");
-            }
-            else
-            {
-                CustomEditor.Unfocus();
-                // The page only signals the send; the message itself is read and sent by whoever
-                // subscribes to "SendMessage".
-                MessagingCenter.Send(new Message(), "SendMessage");
-            }
         }
     }
 }

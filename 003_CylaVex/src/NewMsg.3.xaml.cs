@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CylaVex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewMsg : ContentPage
     {
         /// <summary>
@@ -88,6 +87,26 @@ namespace CylaVex
             item.Children.Add(contactImage);
             item.Children.Add(details);
             return item;
+        }
+
+        /// <summary>
+        /// Loaders for the recipient list's ItemTemplate and SelectedItemTemplate; both build the
+        /// CreateContactItem row.
+        /// </summary>
+        private sealed class RecipientItemTemplate
+        {
+            internal NewMsg root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.CreateContactItem();
+        }
+
+        private sealed class SelectedRecipientItemTemplate
+        {
+            internal NewMsg root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.CreateContactItem();
         }
 
         /// <summary>

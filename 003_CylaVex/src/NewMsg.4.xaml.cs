@@ -1,6 +1,5 @@
 using FFImageLoading.Forms;
 using CylaVex.Models;
-using CylaVex.Pages.Base;
 using CylaVex.Services;
 using Syncfusion.ListView.XForms;
 using Syncfusion.SfBusyIndicator.XForms;
@@ -12,7 +11,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CylaVex
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class NewMsg : ContentPage
     {
         /// <summary>
@@ -75,5 +73,21 @@ namespace CylaVex
 
             return grid;
         }
+
+        /// <summary>
+        /// Loader for the predefined-messages popup's content: the CreatePDListView list.
+        /// </summary>
+        private sealed class PredefinedMessagesTemplate
+        {
+            internal NewMsg root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.CreatePDListView();
+        }
+
+        /// <summary>
+        /// One predefined-message row, as LoadTitleTemplate builds it.
+        /// </summary>
+        private static object CreatePDItemView() => LoadTitleTemplate();
     }
 }

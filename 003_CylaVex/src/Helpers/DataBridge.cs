@@ -13,7 +13,6 @@ using static Xamarin.Essentials.Permissions;
 using Xamarin.Essentials;
 using CylaVex.Models;
 using System.Globalization;
-using AirshipBindings;
 using Usr = CylaVex.Models.Usr;
 
 namespace CylaVex.Helpers
@@ -50,7 +49,25 @@ namespace CylaVex.Helpers
             {
                 httpClientHandler.AutomaticDecompression = System.Net.DecompressionMethods.GZip | System.Net.DecompressionMethods.Deflate;
             }
-            _client = new HttpClient(httpClientHandler);
+            _client = new HttpClient(string.IsNullOrWhiteSpace(ApiUrl) ? httpClientHandler : new ApiUrlHandler { InnerHandler = httpClientHandler });
+        }
+
+        /// <summary>
+        /// CYLAVEX_API_URL, when set, is the base address that takes the place of https://api.textservice.example
+        /// </summary>
+        public static readonly string ApiUrl = Environment.GetEnvironmentVariable("CYLAVEX_API_URL");
+
+        private class ApiUrlHandler : DelegatingHandler
+        {
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+            {
+                if (request.RequestUri.Host == "api.textservice.example")
+                {
+                    var apiUri = new Uri(ApiUrl);
+                    request.RequestUri = new UriBuilder(request.RequestUri) { Scheme = apiUri.Scheme, Host = apiUri.Host, Port = apiUri.Port }.Uri;
+                }
+                return base.SendAsync(request, cancellationToken);
+            }
         }
 
         /// <summary>
@@ -334,7 +351,7 @@ namespace CylaVex.Helpers
             }
         }
 
-        private Message AssembleMessage(JToken msgJSON)
+        internal Message AssembleMessage(JToken msgJSON)
         {
             try
             {

@@ -8,7 +8,6 @@ using Xamarin.Forms;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using System.Net.Http;
-using System.Web.Services.Description;
 using System.Linq;
 using Amazon;
 using Amazon.S3;

@@ -1115,16 +1115,16 @@ namespace ElnoNix.Automation {
 			/// its handler method or the assembly breaks callback registration at runtime without
 			/// any compile error.
 			/// </summary>
-			[Register ("onNewSchedule", "(Lcom/elnonix/automation/Schedule;)V", "GetOnNewSchedule_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, AirshipBindings.Android.Automation")]
+			[Register ("onNewSchedule", "(Lcom/elnonix/automation/Schedule;)V", "GetOnNewSchedule_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, PelroFen.Android.Automation")]
 			void OnNewSchedule (global::ElnoNix.Automation.Schedule? schedule);
 
-			[Register ("onScheduleCancelled", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleCancelled_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, AirshipBindings.Android.Automation")]
+			[Register ("onScheduleCancelled", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleCancelled_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, PelroFen.Android.Automation")]
 			void OnScheduleCancelled (global::ElnoNix.Automation.Schedule? schedule);
 
-			[Register ("onScheduleExpired", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleExpired_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, AirshipBindings.Android.Automation")]
+			[Register ("onScheduleExpired", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleExpired_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, PelroFen.Android.Automation")]
 			void OnScheduleExpired (global::ElnoNix.Automation.Schedule? schedule);
 
-			[Register ("onScheduleLimitReached", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleLimitReached_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, AirshipBindings.Android.Automation")]
+			[Register ("onScheduleLimitReached", "(Lcom/elnonix/automation/Schedule;)V", "GetOnScheduleLimitReached_Lcom_elnonix_automation_Schedule_Handler:ElnoNix.Automation.AutomationEngine/IScheduleListenerInvoker, PelroFen.Android.Automation")]
 			void OnScheduleLimitReached (global::ElnoNix.Automation.Schedule? schedule);
 
 		}

@@ -1000,7 +1000,7 @@ namespace ElnoNix.Iam
             /// The handler reference names both the invoker type and its assembly. If either is
             /// renamed, the callback from Java cannot be connected.
             /// </summary>
-            [Register("onReadinessChanged", "()V", "GetOnReadinessChangedHandler:ElnoNix.Iam.InAppMessageManager/IDelegateInvoker, AirshipBindings.Android.Automation")]
+            [Register("onReadinessChanged", "()V", "GetOnReadinessChangedHandler:ElnoNix.Iam.InAppMessageManager/IDelegateInvoker, PelroFen.Android.Automation")]
             void OnReadinessChanged();
         }
 
@@ -1011,7 +1011,7 @@ namespace ElnoNix.Iam
             /// The JNI signature here must match the one the invoker uses with GetMethodID.
             /// Otherwise calls in either direction fail at run time.
             /// </summary>
-            [Register("isReady", "(Lcom/elnonix/iam/InAppMessage;)Z", "GetIsReady_Lcom_elnonix_iam_InAppMessage_Handler:ElnoNix.Iam.InAppMessageManager/IDisplayDelegateInvoker, AirshipBindings.Android.Automation")]
+            [Register("isReady", "(Lcom/elnonix/iam/InAppMessage;)Z", "GetIsReady_Lcom_elnonix_iam_InAppMessage_Handler:ElnoNix.Iam.InAppMessageManager/IDisplayDelegateInvoker, PelroFen.Android.Automation")]
             bool IsReady(ElnoNix.Iam.InAppMessage? message);
         }
     }

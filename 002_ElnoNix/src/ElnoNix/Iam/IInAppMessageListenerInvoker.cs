@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Android.OS;
 using Android.Runtime;
 using Java.Interop;
 

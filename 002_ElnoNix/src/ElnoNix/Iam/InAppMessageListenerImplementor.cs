@@ -1,5 +1,4 @@
 using System;
-using Android.OS;
 using Android.Runtime;
 
 namespace ElnoNix.Iam

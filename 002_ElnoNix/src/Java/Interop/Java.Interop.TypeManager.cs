@@ -5,10 +5,6 @@ using ElnoNix.Automation.Actions;
 using ElnoNix.Iam;
 using ElnoNix.Iam.Assets;
 using ElnoNix.Iam.Banner;
-using ElnoNix.Iam.Custom;
-using ElnoNix.Iam.FullScreen;
-using ElnoNix.Iam.Html;
-using ElnoNix.Iam.Modal;
 using ElnoNix.Iam.View;
 
 namespace Java.Interop

@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Elnonix.Automation.Limits.Storage {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix.automation.limits.storage']/class[@name='OccurrenceEntity']"
+	[global::Android.Runtime.Register ("com/elnonix/automation/limits/storage/OccurrenceEntity", DoNotGenerateAcw=true)]
+	public partial class OccurrenceEntity : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/automation/limits/storage/OccurrenceEntity", typeof (OccurrenceEntity));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected OccurrenceEntity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

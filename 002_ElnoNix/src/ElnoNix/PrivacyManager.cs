@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace ElnoNix {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.elnonix']/class[@name='PrivacyManager']"
+	[global::Android.Runtime.Register ("com/elnonix/PrivacyManager", DoNotGenerateAcw=true)]
+	public partial class PrivacyManager : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/elnonix/PrivacyManager", typeof (PrivacyManager));
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected PrivacyManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
