@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -34,6 +35,7 @@ namespace CylaVex.Server
         static readonly TimeSpan PollTimeout = TimeSpan.FromSeconds(110);
         readonly Dictionary<string, Conn> conns = new(); // by connection token
         readonly Store store;
+        CancellationToken stopping;
 
         public Hub(Store store) => this.store = store;
 
@@ -43,7 +45,7 @@ namespace CylaVex.Server
             app.MapMethods("/signalr/connect", new[] { "GET", "POST" }, (HttpRequest r) => Receive(r.HttpContext, true));
             app.MapPost("/signalr/poll", (HttpRequest r) => Receive(r.HttpContext, false));
             app.MapPost("/signalr/reconnect", (HttpRequest r) => Receive(r.HttpContext, false));
-            app.MapGet("/signalr/start", (HttpContext ctx) => Find(ctx) == null ? Results.BadRequest("Unknown connection") : Json(new JsonObject { ["Response"] = "started" }));
+            app.MapGet("/signalr/start", (HttpRequest r) => Find(r) == null ? Results.BadRequest("Unknown connection") : Json(new JsonObject { ["Response"] = "started" }));
             app.MapGet("/signalr/ping", () => Json(new JsonObject { ["Response"] = "pong" }));
             app.MapPost("/signalr/send", Send);
             app.MapPost("/signalr/abort", (HttpContext ctx) =>
@@ -51,12 +53,7 @@ namespace CylaVex.Server
                 Close(ctx.Request.Query["connectionToken"]);
                 return Results.Ok();
             });
-            // On shutdown the pending polls answer "disconnected" at once rather than holding the server up.
-            app.Lifetime.ApplicationStopping.Register(() =>
-            {
-                lock (conns)
-                    conns.Keys.ToList().ForEach(Close);
-            });
+            stopping = app.Lifetime.ApplicationStopping;
         }
 
         void Close(string token)
@@ -92,13 +89,11 @@ namespace CylaVex.Server
 
         IResult Negotiate(HttpRequest req)
         {
-            User user;
-            lock (store.Lock)
-                user = store.Users.FirstOrDefault(u => string.Equals(u.UserName, req.Query["username"], StringComparison.OrdinalIgnoreCase) && u.ClientCode == req.Query["clientCode"]);
+            var user = Authorize(req);
             if (user == null)
                 return Results.Text("Unknown username or clientCode", statusCode: 401);
             var c = new Conn { Id = Guid.NewGuid().ToString(), User = user.UserName };
-            var token = Guid.NewGuid().ToString("N") + ":" + user.UserName;
+            var token = c.Id + ":" + user.UserName;
             lock (conns)
                 conns[token] = c;
             return Json(new JsonObject
@@ -116,10 +111,25 @@ namespace CylaVex.Server
             });
         }
 
-        Conn Find(HttpContext ctx)
+        // The user whose username and clientCode the query carries (every request of the client carries them).
+        User Authorize(HttpRequest req)
         {
+            lock (store.Lock)
+                return store.Users.FirstOrDefault(u => string.Equals(u.UserName, req.Query["username"], StringComparison.OrdinalIgnoreCase) && u.ClientCode == req.Query["clientCode"]);
+        }
+
+        // The token names the connection and its user, so a token from before a restart is taken up again while the user's credentials match.
+        Conn Find(HttpRequest req)
+        {
+            var token = req.Query["connectionToken"].ToString();
             lock (conns)
-                return conns.TryGetValue(ctx.Request.Query["connectionToken"].ToString(), out var c) ? c : null;
+                if (conns.TryGetValue(token, out var c))
+                    return c;
+            var user = Authorize(req);
+            if (user == null || !token.EndsWith(":" + user.UserName))
+                return null;
+            lock (conns)
+                return conns.TryGetValue(token, out var c) ? c : conns[token] = new Conn { Id = token.Split(':')[0], User = user.UserName };
         }
 
         // connect answers at once with the init flag S:1; poll/reconnect wait until a message past the client's cursor (messageId) is queued or the poll times out.
@@ -127,11 +137,21 @@ namespace CylaVex.Server
         {
             if (ctx.Request.Query["transport"] != "longPolling")
                 return Results.BadRequest("Only the longPolling transport is served");
-            var c = Find(ctx);
+            var c = Find(ctx.Request);
             if (c == null)
-                return Json(new JsonObject { ["D"] = 1, ["M"] = new JsonArray() });
+                return Results.Text("Unknown connection", statusCode: 403);
             long.TryParse(ctx.Request.Query["messageId"], out var cursor);
-            var deadline = connect ? Task.CompletedTask : Task.Delay(PollTimeout, ctx.RequestAborted);
+            // A pending poll also ends when the server shuts down, rather than holding it up.
+            using var ended = CancellationTokenSource.CreateLinkedTokenSource(ctx.RequestAborted, stopping);
+            var deadline = connect ? Task.CompletedTask : Task.Delay(PollTimeout, ended.Token);
+            lock (c)
+                if (cursor > c.Seq) // a connection taken up again after a restart numbers on from the client's cursor
+                {
+                    var shift = cursor - c.Seq;
+                    for (var i = 0; i < c.Queue.Count; i++)
+                        c.Queue[i] = (c.Queue[i].Seq + shift, c.Queue[i].Frame);
+                    c.Seq = cursor;
+                }
             while (true)
             {
                 Task signal;
@@ -144,8 +164,6 @@ namespace CylaVex.Server
                         var frame = new JsonObject { ["C"] = c.Seq.ToString(), ["M"] = new JsonArray(c.Queue.Select(q => (JsonNode)q.Frame.DeepClone()).ToArray()) };
                         if (connect)
                             frame["S"] = 1;
-                        if (c.Closed)
-                            frame["D"] = 1;
                         return Json(frame);
                     }
                     signal = c.Signal.Task;
@@ -157,7 +175,7 @@ namespace CylaVex.Server
         // The app calls no hub method; any invocation gets the hub's error result.
         async Task<IResult> Send(HttpRequest req)
         {
-            if (Find(req.HttpContext) == null)
+            if (Find(req) == null)
                 return Results.BadRequest("Unknown connection");
             // The body is form-encoded "data=<invocation>", sent without a Content-Type.
             var form = QueryHelpers.ParseQuery(await new StreamReader(req.Body).ReadToEndAsync());

@@ -209,6 +209,7 @@ namespace CylaVex.ViewModels
                 using (AmazonS3Client s3Client = new AmazonS3Client(credentials["accessKey"], credentials["secretKey"], credentials["sessionToken"], RegionEndpoint.USEast1))
                 using (var transferUtility = new TransferUtility(s3Client))
                 {
+                    ((AmazonS3Config)s3Client.Config).ForcePathStyle = true;
                     TransferUtilityUploadRequest uploadRequest =
                         new TransferUtilityUploadRequest
                         {
