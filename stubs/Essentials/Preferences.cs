@@ -13,16 +13,8 @@ namespace Xamarin.Essentials
             ? p : Path.Combine(Path.GetTempPath(), "cylavex.preferences.json");
 
         public static string Get(string key, string defaultValue) => Read(key, defaultValue);
-        public static bool Get(string key, bool defaultValue) => Read(key, defaultValue);
-        public static int Get(string key, int defaultValue) => Read(key, defaultValue);
 
         public static void Set(string key, string value) => Write(key, value);
-        public static void Set(string key, bool value) => Write(key, value);
-        public static void Set(string key, int value) => Write(key, value);
-
-        public static bool ContainsKey(string key) { lock (gate) return Load().ContainsKey(key); }
-
-        public static void Remove(string key) => Write<string>(key, null);
 
         public static void Clear() { lock (gate) Save(new JsonObject()); }
 

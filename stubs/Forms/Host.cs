@@ -11,7 +11,7 @@
 //   Host.Dialogs                    the alerts and action sheets shown, in order, each with the Answer given
 //   Host.Answer = d => "button"     a test picks the pressed button; unset, the rule is: an alert answers its
 //                                   accept button (else cancel), an action sheet answers cancel
-//   Host.OpenedUris, Host.Errors    Device.OpenUri calls; exceptions thrown on the UI thread (also printed)
+//   Host.Errors                     exceptions thrown on the UI thread (also printed)
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -42,7 +42,6 @@ namespace Xamarin.Forms.StandIn
         public static IReadOnlyList<Page> Shown => s_shown;
         public static List<Dialog> Dialogs { get; } = new List<Dialog>();
         public static Func<Dialog, string> Answer { get; set; }
-        public static List<Uri> OpenedUris { get; } = new List<Uri>();
         public static List<Exception> Errors { get; } = new List<Exception>();
 
         internal static bool IsUiThread => Thread.CurrentThread == s_ui;

@@ -77,11 +77,7 @@ namespace Xamarin.Forms.StandIn
 
         public IIsolatedStorageFile GetUserStoreForApplication() => new AppStore();
 
-        public void OpenUriAction(Uri uri)
-        {
-            Host.OpenedUris.Add(uri);
-            Console.WriteLine("[open] " + uri);
-        }
+        public void OpenUriAction(Uri uri) => Console.WriteLine("[open] " + uri);
 
         public void QuitApplication() => Console.WriteLine("[quit]");
 

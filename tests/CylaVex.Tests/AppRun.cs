@@ -51,8 +51,9 @@ namespace CylaVex.Tests
             Host.Init();
         }
 
-        /// <summary>Starts the server; with a user, saves the session that the server issues to it, as a past login did.</summary>
-        public static async Task<AppRun> Start(string user = null, string password = null)
+        /// <summary>Starts the server; with a user, saves the session that the server issues to it, as a past login did;
+        /// then the test's own preferences, and the app.</summary>
+        public static async Task<AppRun> Start(string user = null, string password = null, Action preferences = null)
         {
             var run = new AppRun();
             Environment.SetEnvironmentVariable("CYLAVEX_PREFERENCES", Path.Combine(Path.GetTempPath(), "cylavex-test-" + Guid.NewGuid() + ".json"));
@@ -66,7 +67,9 @@ namespace CylaVex.Tests
             }
             if (user != null)
                 Login.SetUpUser((await Api_("user/login", $"username={user}&password={password}"))["user"]);
+            preferences?.Invoke();
             Host.Dialogs.Clear();
+            Host.Errors.Clear();
             Host.Answer = null;
             run.App = Host.Invoke(() => new App());
             Host.Load(run.App);
@@ -102,8 +105,12 @@ namespace CylaVex.Tests
         /// <summary>Taps what a user taps: a button's click, or a view's tap gestures.</summary>
         public static void Tap(View v) => Host.Invoke(() =>
         {
-            if (v is Button b)
-                ((IButtonController)b).SendClicked();
+            if (v is IButtonController b)
+            {
+                b.SendPressed();
+                b.SendReleased();
+                b.SendClicked();
+            }
             foreach (var g in v.GestureRecognizers.OfType<TapGestureRecognizer>())
                 g.SendTapped(v);
         });
@@ -136,6 +143,7 @@ namespace CylaVex.Tests
             });
             server.Kill();
             server.WaitForExit();
+            Assert.Empty(Host.Errors);
         }
     }
 }

@@ -25,9 +25,11 @@ namespace CylaVex.Tests
                 AppRun.WaitShown<ConvPage>();
                 Assert.IsType<Home>(Host.Invoke(() => run.App.MainPage));
             }
-            Preferences.Set("SessionID", "expired");
-            Preferences.Set("Username", "alice");
-            using (var run = await AppRun.Start())
+            using (var run = await AppRun.Start(preferences: () =>
+            {
+                Preferences.Set("SessionID", "expired");
+                Preferences.Set("Username", "alice");
+            }))
                 AppRun.WaitShown<Login>();
         }
 

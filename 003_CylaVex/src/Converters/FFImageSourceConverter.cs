@@ -1,14 +1,11 @@
 using System;
 using System.Globalization;
-using System.IO;
-using CylaVex.Helpers;
 using Xamarin.Forms;
 
 namespace CylaVex.Converters
 {
     /// <summary>
-    /// Picture string to image source: a URL or a bundled/local file as it is; a storage key
-    /// ("temp/..") is fetched through a signed URL.
+    /// Picture string (a URL, or a bundled or local file) to image source
     /// </summary>
     public class FFImageSourceConverter : IValueConverter
     {
@@ -17,8 +14,6 @@ namespace CylaVex.Converters
             string source = value as string;
             if (string.IsNullOrWhiteSpace(source))
                 return null;
-            if (!Uri.IsWellFormedUriString(source, UriKind.Absolute) && !Path.IsPathRooted(source) && source.Contains('/'))
-                return ImageSource.FromStream(async ct => await DataBridge.Current._client.GetStreamAsync(await DataBridge.Current.FileSignerAsync(source), ct));
             return (ImageSource)source;
         }
 

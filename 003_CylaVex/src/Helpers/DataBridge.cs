@@ -512,7 +512,7 @@ namespace CylaVex.Helpers
                             }
                         });
                         List<Contact> capableList = contactList.OrderBy(con => con.FullName).ThenBy(con => con.Phone).ToList();
-                        if (!phoneQueryMatch && int.TryParse(searchQuery, out _) && searchQuery.Trim().Length == 10)
+                        if (!phoneQueryMatch && long.TryParse(searchQuery, out _) && searchQuery.Trim().Length == 10)
                             capableList.Insert(0, new Contact { FullName = "Unknown", NameLetter = "?", NeedsLetterCircle = false, ContactImage = "defaultProfile.png", NeedsContactImg = true, Phone = searchQuery, PhoneFormatted = PhoneFormatter(searchQuery), OptedIn = 2, pOptedIn = 2 });
                         return capableList;
                     }
@@ -522,7 +522,7 @@ namespace CylaVex.Helpers
             catch (Exception ex)
             {
                 Crashes.TrackError(ex, new Dictionary<string, string> { { "searchQuery", searchQuery } });
-                return new List<Contact>() { new Contact { FName = "Unknown", NameLetter = "?", NeedsLetterCircle = false, ContactImage = "defaultProfile.png", NeedsContactImg = true, Phone = searchQuery, PhoneFormatted = PhoneFormatter(searchQuery), OptedIn = 2, pOptedIn = 2 } };
+                return new List<Contact>() { new Contact { FullName = "Unknown", NameLetter = "?", NeedsLetterCircle = false, ContactImage = "defaultProfile.png", NeedsContactImg = true, Phone = searchQuery, PhoneFormatted = PhoneFormatter(searchQuery), OptedIn = 2, pOptedIn = 2 } };
             }
         }
 
