@@ -51,6 +51,8 @@ namespace CylaVex.Tests
                 AppRun.TapText(page, "\uE163");
                 Host.WaitFor(() => txtMsg.Text == "");
                 Host.WaitFor(() => AppRun.Rows<Message>(list).LastOrDefault() is { Body: "On my way", DeliveryText: "✓" });
+                await Task.Delay(3500); // the page takes in its own sent message 3 s late, after its progress
+                Assert.Equal("✓", AppRun.Rows<Message>(list).Last().DeliveryText);
 
                 await AppRun.Stub("inbound", "to=alice&from=5550200001&body=Great");
                 Host.WaitFor(() => AppRun.Rows<Message>(list).Last().Body == "Great");

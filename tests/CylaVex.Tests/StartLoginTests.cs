@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using CylaVex.Styling;
@@ -14,12 +16,17 @@ namespace CylaVex.Tests
         [Fact]
         public async Task Start_ShowsLoadingThenLoginOrHomeAsTheSavedSessionVerifies()
         {
+            var printed = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(printed));
             using (var run = await AppRun.Start())
             {
                 Assert.IsType<LoadingPage>(run.FirstPage);
                 AppRun.WaitShown<Login>();
                 Assert.IsType<LightTheme>(Host.Invoke(() => run.App.Resources));
             }
+            Console.SetOut(console);
+            Assert.Contains("[AppCenter] started: Analytics, Crashes", printed.ToString());
             using (var run = await AppRun.Start("alice", "alice123"))
             {
                 AppRun.WaitShown<ConvPage>();

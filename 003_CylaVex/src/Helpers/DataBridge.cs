@@ -351,7 +351,7 @@ namespace CylaVex.Helpers
             }
         }
 
-        internal Message AssembleMessage(JToken msgJSON)
+        private Message AssembleMessage(JToken msgJSON)
         {
             try
             {

@@ -67,16 +67,17 @@ namespace CylaVex.ViewModels
         }
 
         /// <summary>
-        /// A live message event: a message not shown yet is added in date order, one already shown
-        /// takes the new delivery status, date and read state.
+        /// A live message event: the message is read again from the server, since events can arrive
+        /// out of order; one not shown yet is added in date order, one already shown takes the new
+        /// delivery status, date and read state.
         /// </summary>
-        public Task MessageReceived(JObject msgJSON)
+        public async Task MessageReceived(JObject msgJSON)
         {
-            Message msg = DataBridge.Current.AssembleMessage(msgJSON);
+            Message msg = await DataBridge.Current.GetMessageAsync((int)msgJSON["msgID"]);
             if (msg == null)
-                return Task.CompletedTask;
+                return;
             // Events can arrive off the UI thread; the bound collection changes on it
-            return Device.InvokeOnMainThreadAsync(() =>
+            await Device.InvokeOnMainThreadAsync(() =>
             {
                 Message shown = MsgCollection.FirstOrDefault(m => m.ID == msg.ID);
                 if (shown == null)
