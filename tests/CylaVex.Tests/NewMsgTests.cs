@@ -60,7 +60,7 @@ namespace CylaVex.Tests
                 var convList = AppRun.Named<SfListView>(AppRun.WaitShown<ConvPage>(), "convList");
                 Host.WaitFor(() => AppRun.Rows<Conversation>(convList).Any());
                 AppRun.WaitLive();
-                await Task.Delay(300); // the start subscribes to pushes once its live connection is up
+                await Task.Delay(1000); // the start subscribes to pushes once its live connection is up
                 Airship.Instance.OpenNotification("5550200003%7CDan+Evans");
                 var page = AppRun.WaitShown<MsgPage>();
                 Assert.NotSame(home, AppRun.Shown<Home>());
