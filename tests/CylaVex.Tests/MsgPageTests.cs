@@ -39,6 +39,9 @@ namespace CylaVex.Tests
             {
                 Assert.Equal("Ben Carter", Host.Invoke(() => AppRun.Named<Label>(page, "lblName").Text));
                 Assert.Equal(new[] { 1, 2, 3, 4, 5 }, AppRun.Rows<Message>(list).Select(m => m.ID));
+                // Ben's texts are incoming bubbles on the left, alice's outgoing ones on the right
+                Assert.Equal(new[] { LayoutAlignment.Start, LayoutAlignment.End, LayoutAlignment.Start, LayoutAlignment.End, LayoutAlignment.End },
+                    Host.Invoke(() => list.ItemViews.Select(v => AppRun.Under(v).OfType<Frame>().First().HorizontalOptions.Alignment).ToArray()));
 
                 var receipt = AppRun.Rows<Message>(list)[2];
                 Assert.True(receipt.IsUnread);
